@@ -1,0 +1,15 @@
+using UnityEngine;
+[global::System.Serializable]
+public partial class chaseyou : global::UnityEngine.MonoBehaviour {
+    public chaseyou() {
+        this.MaxDist = 10;
+        this.MinDist = 5;
+    }
+    public virtual void Start() {
+    }
+    public virtual void Update() {
+        if (!(Vector3.Distance(this.transform.position, Player.position) > this.MinDist)) this.transform.LookAt(Player);
+    }
+    public virtual void Main() {
+    }
+}
