@@ -1,6 +1,9 @@
 using UnityEngine;
 [global::System.Serializable]
 public partial class chaseyou : global::UnityEngine.MonoBehaviour {
+    public Transform Player;
+    public int MaxDist;
+    public int MinDist;
     public chaseyou() {
         this.MaxDist = 10;
         this.MinDist = 5;
