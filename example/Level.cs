@@ -27,7 +27,7 @@ public class Level {
         enemy.transform.position = new Vector3(3, 0, 3);
         enemy.Player = player.transform;
         sign.toRotate = sign.gameObject;
-        coin.yY = true;
+        coin.yY = coin.zZ = true;
         coin.delay = 4;
         notice.TextToDisplay = "Find the rabbits";
         notice.xCord = notice.yCord = notice.letterLength = 10;
@@ -39,10 +39,9 @@ public class Level {
         teleport.toMovePlayer = player.transform;
         teleport.moveValue = 5;
         teleport.XorZ = true;
-        trap.rabbit = Make<MeshRenderer>().gameObject;
-        trap.secondrabbit = Make<MeshRenderer>().gameObject;
-        trap.rabbit.AddComponent<MeshCollider>();
-        trap.secondrabbit.AddComponent<MeshCollider>();
+        trap.rabbit = Make<MeshCollider>().gameObject;
+        trap.secondrabbit = Make<MeshCollider>().gameObject;
+        trap.rabbit.AddComponent<MeshRenderer>().enabled = trap.secondrabbit.AddComponent<MeshRenderer>().enabled = false;
         goal.toMove = player;
         goal.whereTo = new Vector3(0, 0, 50);
         arcade.minigameName = "date";

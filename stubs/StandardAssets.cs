@@ -1,3 +1,3 @@
-// Stand-ins for Unity's Standard Assets character scripts that mouseLock switches: empty MonoBehaviours.
+// Stand-ins for Unity's Standard Assets scripts that mouseLock switches.
 public class CharacterMotor : UnityEngine.MonoBehaviour { }
 public class MouseLook : UnityEngine.MonoBehaviour { }

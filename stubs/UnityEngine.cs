@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine: the members the game's scripts call, and the player loop's frame.
+// Stand-in for Unity's UnityEngine: what the game's scripts call, and the player loop's frame.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -136,7 +136,7 @@ public static class Cursor { public static CursorLockMode lockState; }
 
 public static class Time { public static float time; }
 
-// The host's side: the GameObjects in play, and one frame.
+// The host's side: the scene and one frame.
 public static class PlayerLoop {
     public static List<GameObject> scene = new List<GameObject>();
 

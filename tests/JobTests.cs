@@ -32,12 +32,13 @@ public class JobTests : Level, IDisposable {
     public void PopUpTextOnPressShowsACopyForTimeToDeleteSeconds() {
         Click(board);
         GameObject copy = board.theChild;
+        Assert.Equal(board.WhereTo, copy.transform.position);
         Play(7);
         Assert.Contains(copy, PlayerLoop.scene);
         Play(1);
         Click(board);
         Assert.DoesNotContain(copy, PlayerLoop.scene);
-        Assert.Equal(board.WhereTo, board.theChild.transform.position);
+        Assert.Contains(board.theChild, PlayerLoop.scene);
     }
 
     [Fact]
@@ -94,7 +95,7 @@ public class JobTests : Level, IDisposable {
     [Fact]
     public void SimplerotateTurnsTheFlaggedAxesAfterDelay() {
         Play(4);
-        Assert.Equal(new Vector3(0, 1, 0), coin.transform.eulerAngles);
+        Assert.Equal(new Vector3(0, 1, 1), coin.transform.eulerAngles);
     }
 
     [Fact]
