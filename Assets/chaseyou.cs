@@ -1,6 +1,6 @@
 using UnityEngine;
-[global::System.Serializable]
-public partial class chaseyou : global::UnityEngine.MonoBehaviour {
+[System.Serializable]
+public partial class chaseyou : MonoBehaviour {
     public Transform Player;
     public int MaxDist;
     public int MinDist;
@@ -11,7 +11,7 @@ public partial class chaseyou : global::UnityEngine.MonoBehaviour {
     public virtual void Start() {
     }
     public virtual void Update() {
-        if (!(Vector3.Distance(this.transform.position, Player.position) > this.MinDist)) this.transform.LookAt(Player);
+        if (Vector3.Distance(this.transform.position, Player.position) <= this.MinDist) this.transform.LookAt(Player);
     }
     public virtual void Main() {
     }
