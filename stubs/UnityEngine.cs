@@ -27,10 +27,10 @@ public struct Rect {
 
 public class Object {
     public string name;
-    public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) {
+    public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object {
         GameObject copy = new GameObject(original.name + "(Clone)");
         copy.transform.position = position;
-        return copy;
+        return copy as T;
     }
     public static void Destroy(Object obj) { PlayerLoop.scene.Remove(obj as GameObject); }
 }
@@ -38,7 +38,6 @@ public class Object {
 public class GameObject : Object {
     public List<Component> components = new List<Component>();
     public Transform transform;
-    public GameObject gameObject => this;
     public GameObject(string name) {
         this.name = name;
         transform = AddComponent<Transform>();

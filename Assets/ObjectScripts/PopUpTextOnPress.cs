@@ -26,7 +26,7 @@ public class PopUpTextOnPress : MonoBehaviour {
     void OnMouseDown() {
 
         if (!hasInstan) {
-            theChild = (GameObject.Instantiate(TextBox, WhereTo, new Quaternion(0, 180, 0, 0))) as GameObject;
+            theChild = GameObject.Instantiate(TextBox, WhereTo, new Quaternion(0, 180, 0, 0));
             hasInstan = true;
             StartCoroutine("timeToDel", timeToDelete);
         }
@@ -39,7 +39,7 @@ public class PopUpTextOnPress : MonoBehaviour {
 
         timeToDelete = timeToDelete - 1;
         if(timeToDelete <= 0) {
-            Destroy(theChild.gameObject);
+            Destroy(theChild);
             timeToDelete = timeHolder;
             hasInstan = false;
         } else {
