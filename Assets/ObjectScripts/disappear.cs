@@ -32,7 +32,7 @@ public class disappear : MonoBehaviour {
         }
     }
 
-    void OnTriggerEnter(Collider SensorBox)
+    void OnTriggerEnter(Collider other)
     {
         isAppearing = true;
     }

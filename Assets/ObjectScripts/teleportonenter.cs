@@ -15,7 +15,7 @@ public class teleportonenter : MonoBehaviour {
 	void Update () {
 	
 	}
-    void OnTriggerEnter(Collider wall) {
+    void OnTriggerEnter(Collider other) {
         if (XorZ == true)
         {
             toMovePlayer.position = new Vector3(moveValue + toMovePlayer.position.x, toMovePlayer.position.y + 1, toMovePlayer.position.z);

@@ -20,7 +20,7 @@ public class wincondition : MonoBehaviour
     {
 
     }
-    void OnTriggerEnter(Collider ShiftBox)
+    void OnTriggerEnter(Collider other)
     {
 
         toMove.transform.position = whereTo;
